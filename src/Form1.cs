@@ -392,6 +392,7 @@ namespace t2Config
                         if (File.Exists(Application.StartupPath + "\\t2ver2Chk.txt"))
                         {
                             File.Delete(Application.StartupPath + "\\t2ver2Chk.txt");
+                            VerModWeb = "";
                         }
                     }
                     catch
@@ -661,7 +662,7 @@ namespace t2Config
                 return;
             }
             foldername = openFileDialog1.FileName;
-            int pos1 = foldername.LastIndexOf("\\");
+            int pos1 = foldername.LastIndexOf(Path.DirectorySeparatorChar);
             foldername = foldername.Substring(0, pos1);
 
 
