@@ -4,7 +4,7 @@
 Zips the placeholder mod files in mod/ into site/ftp/mods/transcendII/transcendII.zip,
 then serves the files under site/ on 127.0.0.1. The program reaches it through
 http_proxy=http://127.0.0.1:PORT, so the path of the absolute URL in the request line
-is served. Usage: server.py [PORT] (default 8123, or MODSITE_PORT; 0 picks a free port).
+is served. Usage: server.py [PORT] (default 8123; 0 picks a free port).
 Prints "listening on PORT" once it is ready.
 """
 import http.server, os, sys, urllib.parse, zipfile
@@ -33,7 +33,7 @@ class Handler(http.server.SimpleHTTPRequestHandler):
 
 if __name__ == "__main__":
     make_archive()
-    port = int(sys.argv[1]) if len(sys.argv) > 1 else int(os.environ.get("MODSITE_PORT", "8123"))
+    port = int(sys.argv[1]) if len(sys.argv) > 1 else 8123
     server = http.server.ThreadingHTTPServer(("127.0.0.1", port), Handler)
     print("listening on", server.server_address[1], flush=True)
     server.serve_forever()

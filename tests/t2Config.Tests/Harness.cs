@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using t2Config;
@@ -67,7 +68,7 @@ namespace t2Config.Tests
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                foreach (Form open in new List<Form>(Application.OpenForms.Cast()))
+                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
                 {
                     if (open.GetType().Name == "MessageBoxForm")
                     {
@@ -94,11 +95,6 @@ namespace t2Config.Tests
                 timer.Dispose();
             }
             return messages;
-        }
-
-        static IEnumerable<Form> Cast(this FormCollection forms)
-        {
-            foreach (Form form in forms) yield return form;
         }
 
         // fills the "File name:" box and presses Open, as a person would
