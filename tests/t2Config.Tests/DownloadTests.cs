@@ -68,14 +68,11 @@ namespace t2Config.Tests
         public void CancelDeletesThePartialDownloadAndTheNextDownloadChecksAgain()
         {
             Harness.Reset();
-            var slow = new TcpListener(IPAddress.Loopback, 0);
-            slow.Start();
-            new Thread(() => Trickle(slow)) { IsBackground = true }.Start();
             var site = WebRequest.DefaultWebProxy;
             using (var form = Harness.Show())
             {
                 Harness.Get<Button>(form, "butCheckUpdates").PerformClick();
-                WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + ((IPEndPoint)slow.LocalEndpoint).Port);
+                var slow = Serve(new byte[10485760], 20);
                 var cancel = Harness.Get<Button>(form, "butDLCancel");
                 var progress = Harness.Get<ProgressBar>(form, "progressBar1");
                 try
@@ -96,6 +93,33 @@ namespace t2Config.Tests
 
                 Download(form);
                 Assert.Equal("ver_downloaded: 2.1.0; current mod version", Harness.Setting("ver_downloaded"));
+            }
+        }
+
+        [Fact]
+        public void NewerInstallerOnTheSiteIsRequiredBeforeDownloadFull()
+        {
+            Harness.Reset();
+            var site = WebRequest.DefaultWebProxy;
+            var newer = Serve(System.Text.Encoding.ASCII.GetBytes("ver_downloaded: 2.1.0; current mod version\r\ninstaller_version: 2.1.0; installer program version\r\ninstaller_vermin: 2.1.0; minimum installer version for this mod\r\n"), 0);
+            try
+            {
+                using (var form = Harness.Show())
+                {
+                    Harness.Get<Button>(form, "butCheckUpdates").PerformClick();
+                    Assert.Equal("There is a newer Installer program available from:", Harness.Get<Label>(form, "lblVerInstChk").Text);
+                    Assert.Equal("This mod update will also REQUIRE Installer program update", Harness.Get<Label>(form, "lblInstMin").Text);
+                    Assert.True(Harness.Get<LinkLabel>(form, "linklblInstaller").Visible);
+
+                    Assert.Equal(new[] { "You must first update the Installer before you download mod version 2.1.0" }, Download(form));
+                    Assert.False(File.Exists(Archive));
+                    Assert.Equal("ver_downloaded: 0.0.0; current mod version", Harness.Setting("ver_downloaded"));
+                }
+            }
+            finally
+            {
+                WebRequest.DefaultWebProxy = site;
+                newer.Stop();
             }
         }
 
@@ -133,29 +157,37 @@ namespace t2Config.Tests
             return Harness.Answering(() => Harness.Get<Button>(form, "butDownload").PerformClick());
         }
 
-        // serves a large archive slowly, so that Cancel meets a download under way
-        static void Trickle(TcpListener listener)
+        // answers one request through WebRequest.DefaultWebProxy with body, in pieces of 1 KB
+        // pause ms apart when pause is set, so that Cancel can meet a download under way
+        static TcpListener Serve(byte[] body, int pause)
         {
-            try
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            new Thread(() =>
             {
-                using (var client = listener.AcceptTcpClient())
-                using (var stream = client.GetStream())
+                try
                 {
-                    var request = new byte[4096];
-                    stream.Read(request, 0, request.Length);
-                    var header = System.Text.Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: 10485760\r\nConnection: close\r\n\r\n");
-                    stream.Write(header, 0, header.Length);
-                    for (int sent = 0; sent < 10485760; sent += 1024)
+                    using (var client = listener.AcceptTcpClient())
+                    using (var stream = client.GetStream())
                     {
-                        stream.Write(new byte[1024], 0, 1024);
-                        Thread.Sleep(20);
+                        var request = new byte[4096];
+                        stream.Read(request, 0, request.Length);
+                        var header = System.Text.Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: " + body.Length + "\r\nConnection: close\r\n\r\n");
+                        stream.Write(header, 0, header.Length);
+                        for (int sent = 0; sent < body.Length; sent += 1024)
+                        {
+                            stream.Write(body, sent, Math.Min(1024, body.Length - sent));
+                            Thread.Sleep(pause);
+                        }
                     }
                 }
-            }
-            catch (Exception)
-            {
-                // the program closed the connection
-            }
+                catch (Exception)
+                {
+                    // the program closed the connection
+                }
+            }) { IsBackground = true }.Start();
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port);
+            return listener;
         }
     }
 }

@@ -41,5 +41,21 @@ namespace t2Config.Tests
                 Harness.Reset();
             }
         }
+
+        [Fact]
+        public void ExitButtonAndFileExitCloseTheProgram()
+        {
+            Harness.Reset();
+            foreach (var click in new System.Action<Form>[] {
+                form => Harness.Get<Button>(form, "butExit").PerformClick(),
+                form => Harness.Get<ToolStripMenuItem>(form, "exitToolStripMenuItem").PerformClick() })
+            {
+                using (var form = Harness.Show())
+                {
+                    click(form);
+                    Assert.True(form.IsDisposed);
+                }
+            }
+        }
     }
 }
