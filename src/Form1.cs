@@ -170,7 +170,7 @@ namespace t2Config
             }
             else
             {
-                if (VerModDL.CompareTo(VerModActive) < 0)
+                if (VerModDL.CompareTo(VerModActive) > 0)
                 {
                     lblModVerDL.Text = VerModDL + " available for install";
                 }
@@ -221,6 +221,10 @@ namespace t2Config
             if (InstUpdateReq == true)
             {
                 MessageBox.Show("You must first update the Installer before you download mod version " + VerModWeb);
+                butDownload.Enabled = true;
+                butDLCancel.Enabled = false;
+                butExit.Enabled = true;
+                chkStatus();
                 return;
             }
 
@@ -614,7 +618,7 @@ namespace t2Config
 
                         Version system_ver = new Version(VerInst);
                         Version min_ver = new Version(VerInstMin);
-                        if (system_ver.CompareTo(min_ver) != 0)
+                        if (system_ver.CompareTo(min_ver) < 0)
                         {
                             if (VerModDL.CompareTo(VerModWeb) != 0)
                             {
@@ -714,7 +718,11 @@ namespace t2Config
                         }
                         catch
                         {
-                            //do nothing
+                            //drop the unfinished backup; the .jpg's are kept below
+                            if (File.Exists(sourceDirectory))
+                            {
+                                File.Delete(sourceDirectory);
+                            }
                         }
                     }
                     try
@@ -722,7 +730,7 @@ namespace t2Config
                         string[] files1 = Directory.GetFiles(foldername + "\\loadscr\\");
                         foreach (var file in files1)
                         {
-                            if (file.IndexOf("loadscr_old") < 0)
+                            if ((file.IndexOf("loadscr_old") < 0) & File.Exists(foldername + "\\loadscr\\loadscr_old.zip"))
                             {
                                 File.Delete(file);
                             }
@@ -756,6 +764,7 @@ namespace t2Config
             }
             catch (System.Exception)
             {
+                throw;
             }
 
         }
@@ -771,6 +780,10 @@ namespace t2Config
             //update paths and files written to ini
             try
             {
+                if (e.Error != null)
+                {
+                    throw e.Error;
+                }
                 if (File.Exists(Application.StartupPath + "\\t2ver2.txt"))
                 {
                     StreamReader sr;
@@ -806,6 +819,10 @@ namespace t2Config
             }
             catch (System.Exception ex)
             {
+                timer1.Enabled = false;
+                butInstall.BackColor = System.Drawing.SystemColors.Control;
+                butInstall.Text = "Install Full";
+                butInstall.UseVisualStyleBackColor = true;
                 MessageBox.Show("Installation error: " + ex.Message.ToString());
                 return;
             }
@@ -1141,9 +1158,11 @@ namespace t2Config
         {
             if (File.Exists(foldername + "\\mov\\orig_000" + fname + ".xml"))
             {
+                File.Delete(foldername + "\\mov\\000" + fname + ".xml");
                 File.Move(foldername + "\\mov\\orig_000" + fname + ".xml", foldername + "\\mov\\000" + fname + ".xml");
                 return;
             }
+            File.Delete(foldername + "\\mov\\000" + fname + ".pck");
             File.Move(foldername + "\\mov\\orig_000" + fname + ".pck", foldername + "\\mov\\000" + fname + ".pck");
             return;
         }

@@ -59,7 +59,7 @@ namespace t2Config.Tests
                 Assert.Contains("Transcend 2 version ver_downloaded: 2.1.0; current mod version Download completed!", messages[0]);
                 Assert.True(new FileInfo(Archive).Length > 0);
                 Assert.Equal("ver_downloaded: 2.1.0; current mod version", Harness.Setting("ver_downloaded"));
-                Assert.Equal("2.1.0", Harness.Get<Label>(form, "lblModVerDL").Text);
+                Assert.Equal("2.1.0 available for install", Harness.Get<Label>(form, "lblModVerDL").Text);
                 Assert.True(Harness.Get<Button>(form, "butInstall").Enabled);
             }
         }
@@ -97,15 +97,21 @@ namespace t2Config.Tests
         }
 
         [Fact]
-        public void NewerInstallerOnTheSiteIsRequiredBeforeDownloadFull()
+        public void NewerInstallerOnTheSiteIsRequiredBeforeDownloadFullBelowItsMinimum()
         {
             Harness.Reset();
             var site = WebRequest.DefaultWebProxy;
-            var newer = Serve(System.Text.Encoding.ASCII.GetBytes("ver_downloaded: 2.1.0; current mod version\r\ninstaller_version: 2.1.0; installer program version\r\ninstaller_vermin: 2.1.0; minimum installer version for this mod\r\n"), 0);
+            var newer = Serve(Versions("2.2.0", "1.9.0"), 0);
             try
             {
                 using (var form = Harness.Show())
                 {
+                    Harness.Get<Button>(form, "butCheckUpdates").PerformClick();
+                    Assert.Equal("There is a newer Installer program available from:", Harness.Get<Label>(form, "lblVerInstChk").Text);
+                    Assert.False(Harness.Get<Label>(form, "lblInstMin").Visible);
+
+                    newer.Stop();
+                    newer = Serve(Versions("2.1.0", "2.1.0"), 0);
                     Harness.Get<Button>(form, "butCheckUpdates").PerformClick();
                     Assert.Equal("There is a newer Installer program available from:", Harness.Get<Label>(form, "lblVerInstChk").Text);
                     Assert.Equal("This mod update will also REQUIRE Installer program update", Harness.Get<Label>(form, "lblInstMin").Text);
@@ -150,6 +156,12 @@ namespace t2Config.Tests
             {
                 WebRequest.DefaultWebProxy = site;
             }
+        }
+
+        // the site's version file, naming mod version 2.1.0 and these installer versions
+        static byte[] Versions(string installer, string minimum)
+        {
+            return System.Text.Encoding.ASCII.GetBytes("ver_downloaded: 2.1.0; current mod version\r\ninstaller_version: " + installer + "; installer program version\r\ninstaller_vermin: " + minimum + "; minimum installer version for this mod\r\n");
         }
 
         static System.Collections.Generic.List<string> Download(Form form)

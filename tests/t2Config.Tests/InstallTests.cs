@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -77,17 +78,50 @@ namespace t2Config.Tests
             using (var form = Harness.Show())
             {
                 Install(form);
+                File.WriteAllText(Path.Combine(game, "mov", "t2_00007.pck"), "mod movie\n");
                 Assert.StartsWith("Standard (default) X3 selected.", Click(form, "butUseStd").Single());
-                Assert.Equal(Movies.Select(movie => movie + ".pck"), Files("mov"));
+                Assert.Equal(Movies.Select(movie => movie + ".pck").Concat(new[] { "t2_00007.pck" }), Files("mov"));
                 Assert.Equal(new[] { "0001-L044.pck" }, Files("t"));
                 Assert.Equal(Color.Khaki, Harness.Get<Button>(form, "butUseStd").BackColor);
                 Assert.NotEqual(Color.Khaki, Harness.Get<Button>(form, "butUseT2").BackColor);
 
                 Assert.StartsWith("Transcend II selected.", Click(form, "butUseT2").Single());
-                Assert.Equal(Movies.Select(movie => "orig_" + movie + ".pck"), Files("mov"));
+                Assert.Equal(new[] { "00007.pck" }.Concat(Movies.Select(movie => "orig_" + movie + ".pck")).Concat(new[] { "t2_00007.pck" }), Files("mov"));
+                Assert.Equal("mod movie\n", File.ReadAllText(Path.Combine(game, "mov", "00007.pck")));
                 Assert.Equal(new[] { "orig_0001-L044.pck" }, Files("t"));
                 Assert.Equal(Color.Khaki, Harness.Get<Button>(form, "butUseT2").BackColor);
                 Assert.NotEqual(Color.Khaki, Harness.Get<Button>(form, "butUseStd").BackColor);
+
+                // the mod's movie stands under the game's name now: Standard puts the game's back
+                Assert.StartsWith("Standard (default) X3 selected.", Click(form, "butUseStd").Single());
+                Assert.Equal("stand-in game file\n", File.ReadAllText(Path.Combine(game, "mov", "00007.pck")));
+            }
+        }
+
+        [Fact]
+        public void InstallFullReportsABrokenArchive()
+        {
+            File.WriteAllText(Path.Combine(Harness.Dir, "mods", "transcendII.zip"), "not a zip archive");
+            using (var form = Harness.Show())
+            {
+                var messages = Harness.Answering(() => Harness.Get<Button>(form, "butInstall").PerformClick(), Path.Combine(game, "X3TC.exe"),
+                    shown => shown.Exists(message => message.StartsWith("Installation")));
+                Assert.StartsWith("Installation error: ", messages.Last());
+                Assert.Equal("ver_installed: 0.0.0; installed mod version", Harness.Setting("ver_installed"));
+                Assert.Equal("mod_installation_path: notinstalled; path to X3 game installation root", Harness.Setting("mod_installation_path"));
+                Assert.Equal("Install Full", Harness.Get<Button>(form, "butInstall").Text);
+            }
+        }
+
+        [Fact]
+        public void InstallFullKeepsLoadScreensThatItCannotBackUp()
+        {
+            // a loading screen that cannot be read: it links to a file that is gone
+            Process.Start("ln", "-s missing.jpg \"" + Path.Combine(game, "loadscr", "03.jpg") + "\"").WaitForExit();
+            using (var form = Harness.Show())
+            {
+                Install(form);
+                Assert.Equal(new[] { "01.jpg", "02.jpg", "03.jpg", "t2_01.jpg" }, Files("loadscr"));
             }
         }
 
