@@ -357,11 +357,11 @@ namespace t2Config
                         {
                             if (sr_string.IndexOf("ver_downloaded: ") == 0)
                             {
-                                Contents.Add((string)verfrom);
+                                Contents.Add(verfrom);
                             }
                             else
                             {
-                                Contents.Add((string)sr_string);
+                                Contents.Add(sr_string);
                             }
                         }
                         sr.Close();
@@ -378,7 +378,7 @@ namespace t2Config
                 }
                 catch (System.Exception ex)
                 {
-                    MessageBox.Show("File access error: " + ex.Message.ToString());
+                    MessageBox.Show("File access error: " + ex.Message);
                 }
 
             }
@@ -428,7 +428,7 @@ namespace t2Config
                         }
                         else
                         {
-                            Contents.Add((string)sr_string);
+                            Contents.Add(sr_string);
                         }
                     }
                     sr.Close();
@@ -443,7 +443,7 @@ namespace t2Config
             }
             catch (System.Exception ex)
             {
-                MessageBox.Show("File access error: " + ex.Message.ToString());
+                MessageBox.Show("File access error: " + ex.Message);
             }
         }
 
@@ -549,7 +549,7 @@ namespace t2Config
                     }
                     catch (System.Exception ex)
                     {
-                        MessageBox.Show("Local File Access error: " + ex.Message.ToString());
+                        MessageBox.Show("Local File Access error: " + ex.Message);
                         return;
                     }
 
@@ -590,7 +590,7 @@ namespace t2Config
                     }
                     catch (System.Exception ex)
                     {
-                        MessageBox.Show("Local File Access error: " + ex.Message.ToString());
+                        MessageBox.Show("Local File Access error: " + ex.Message);
                         return;
                     }
 
@@ -795,15 +795,15 @@ namespace t2Config
                     {
                         if (sr_string.IndexOf("ver_installed: ") == 0)
                         {
-                            Contents.Add((string)("ver_installed: " + VerModDL + "; installed mod version"));
+                            Contents.Add("ver_installed: " + VerModDL + "; installed mod version");
                         }
                         else if (sr_string.IndexOf("mod_installation_path: ") == 0)
                         {
-                            Contents.Add((string)("mod_installation_path: " + foldername + "; path to X3 game installation root"));
+                            Contents.Add("mod_installation_path: " + foldername + "; path to X3 game installation root");
                         }
                         else
                         {
-                            Contents.Add((string)sr_string);
+                            Contents.Add(sr_string);
                         }
                     }
                     sr.Close();
@@ -823,7 +823,7 @@ namespace t2Config
                 butInstall.BackColor = System.Drawing.SystemColors.Control;
                 butInstall.Text = "Install Full";
                 butInstall.UseVisualStyleBackColor = true;
-                MessageBox.Show("Installation error: " + ex.Message.ToString());
+                MessageBox.Show("Installation error: " + ex.Message);
                 return;
             }
 
@@ -835,7 +835,7 @@ namespace t2Config
             }
             catch (System.Exception ex)
             {
-                MessageBox.Show("Installation error: " + ex.Message.ToString());
+                MessageBox.Show("Installation error: " + ex.Message);
             }
             timer1.Enabled = false;
             butInstall.BackColor = System.Drawing.SystemColors.Control;
@@ -990,7 +990,7 @@ namespace t2Config
                             while (vidfiles.Length > 0)
                             {
                                 dpos = vidfiles.IndexOf(";");
-                                vidfile_ar.Add((string)vidfiles.Substring(0, dpos));
+                                vidfile_ar.Add(vidfiles.Substring(0, dpos));
                                 vidfiles = vidfiles.Substring(dpos + 1);
                                 len1++;
                             }
@@ -1056,7 +1056,7 @@ namespace t2Config
             }
             catch (System.Exception ex)
             {
-                MessageBox.Show("Installation error: " + ex.Message.ToString());
+                MessageBox.Show("Installation error: " + ex.Message);
             }
         }
 
@@ -1263,7 +1263,7 @@ namespace t2Config
             }
             catch (System.Exception ex1)
             {
-                MessageBox.Show("File access error: " + ex1.Message.ToString());
+                MessageBox.Show("File access error: " + ex1.Message);
             }
 
 
