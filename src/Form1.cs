@@ -43,7 +43,6 @@ namespace t2Config
                 GetVer();
                 StreamReader sr;
                 string sr_string = "";
-                System.Collections.ArrayList Contents = new System.Collections.ArrayList();
 
                 sr = File.OpenText(Application.StartupPath + "\\t2ver2.txt");
                 while ((sr_string = sr.ReadLine()) != null)
@@ -671,7 +670,7 @@ namespace t2Config
 
 
             //check for mov files and recover/restore to original, and rename mod ones
-            var res = movRenameOrig1();         // if movie files have already been configured
+            movRenameOrig1();         // if movie files have already been configured
 
             // prepare bg extract
             System.ComponentModel.BackgroundWorker bgWorker = new System.ComponentModel.BackgroundWorker();
@@ -710,7 +709,6 @@ namespace t2Config
                         FastZip fz = new FastZip();
                         string sourceDirectory = foldername + "\\loadscr\\loadscr_old.zip";
                         string targetDirectory = foldername + "\\loadscr";
-                        string backupToPath = foldername + "\\loadscr";
                         string filterString = ".jpg";
                         try
                         {
@@ -757,23 +755,15 @@ namespace t2Config
             {
                 Directory.CreateDirectory(foldername + "\\mods");
             }
-            try
-            {
-                FastZip fz = new FastZip();
-                fz.ExtractZip(Application.StartupPath + "\\mods\\transcendII.zip", foldername, "");
-            }
-            catch (System.Exception)
-            {
-                throw;
-            }
-
+            FastZip fz = new FastZip();
+            fz.ExtractZip(Application.StartupPath + "\\mods\\transcendII.zip", foldername, "");
         }
 
         private void bgUnzip_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             if ((string)butInstall.Tag == "new")
             {
-                var res = movRenameOrig1(); // new install - rename .mov files - if upgrade - already done
+                movRenameOrig1(); // new install - rename .mov files - if upgrade - already done
                 butInstall.Tag = "";
             }
 
@@ -860,9 +850,6 @@ namespace t2Config
 
         private bool movRenameOrig1()
         {
-            bool mvInstalled = false;
-            
-
             //rename the destination video files
             string filepathBase = foldername + "\\mov\\";
             if (File.Exists(foldername + "\\mov\\00007.xml") | File.Exists(foldername + "\\mov\\00007.pck") | File.Exists(foldername + "\\mov\\00033.xml") | File.Exists(foldername + "\\mov\\00033.pck") | File.Exists(foldername + "\\mov\\00034.xml") | File.Exists(foldername + "\\mov\\00034.pck") | File.Exists(foldername + "\\mov\\00039.xml") | File.Exists(foldername + "\\mov\\00039.pck") | File.Exists(foldername + "\\mov\\00042.xml") | File.Exists(foldername + "\\mov\\00042.pck") | File.Exists(foldername + "\\mov\\00044.xml") | File.Exists(foldername + "\\mov\\00044.pck") | File.Exists(foldername + "\\mov\\00048.xml") | File.Exists(foldername + "\\mov\\00048.pck") | File.Exists(foldername + "\\mov\\00049.xml") | File.Exists(foldername + "\\mov\\00049.pck"))
@@ -905,8 +892,7 @@ namespace t2Config
                 if (!(File.Exists(foldername + "\\mov\\orig_00007.xml") | File.Exists(foldername + "\\mov\\orig_00007.pck") | File.Exists(foldername + "\\mov\\orig_00033.xml") | File.Exists(foldername + "\\mov\\orig_00033.pck") | File.Exists(foldername + "\\mov\\orig_00034.xml") | File.Exists(foldername + "\\mov\\orig_00034.pck") | File.Exists(foldername + "\\mov\\orig_00039.xml") | File.Exists(foldername + "\\mov\\orig_00039.pck") | File.Exists(foldername + "\\mov\\orig_00042.xml") | File.Exists(foldername + "\\mov\\orig_00042.pck") | File.Exists(foldername + "\\mov\\orig_00044.xml") | File.Exists(foldername + "\\mov\\orig_00044.pck") | File.Exists(foldername + "\\mov\\orig_00048.xml") | File.Exists(foldername + "\\mov\\orig_00048.pck") | File.Exists(foldername + "\\mov\\orig_00049.xml") | File.Exists(foldername + "\\mov\\orig_00049.pck")))
                 {
                     MessageBox.Show("Mov file not found. Please install/re-install in a valid X3-TC installaton location");
-                    mvInstalled = false;
-                    return mvInstalled;
+                    return false;
                 }
             }
 
@@ -975,7 +961,7 @@ namespace t2Config
                 catch
                 {
                     MessageBox.Show("Error: t2ver ini file incorrect format");
-                    return mvInstalled;
+                    return false;
                 }
                 //get file info
                 if (vidfiles.Length > 0)
@@ -986,13 +972,11 @@ namespace t2Config
                         vidfiles = vidfiles.Substring(dpos + 2);
                         try
                         {
-                            int len1 = 0;
                             while (vidfiles.Length > 0)
                             {
                                 dpos = vidfiles.IndexOf(";");
                                 vidfile_ar.Add(vidfiles.Substring(0, dpos));
                                 vidfiles = vidfiles.Substring(dpos + 1);
-                                len1++;
                             }
                         }
                         catch
@@ -1037,8 +1021,7 @@ namespace t2Config
                 }
 
             }
-            mvInstalled = true;
-            return mvInstalled;
+            return true;
         }
 
         private void movRenameOrig2(string fname)
@@ -1063,8 +1046,6 @@ namespace t2Config
 
         private bool movRecoverOrig1()
         {
-            bool mvInstalled = false;
-
             //recover original video from destination
             string filepathBase = foldername + "\\mov\\";
             if (File.Exists(foldername + "\\mov\\orig_00007.xml") | File.Exists(foldername + "\\mov\\orig_00007.pck") | File.Exists(foldername + "\\mov\\orig_00033.xml") | File.Exists(foldername + "\\mov\\orig_00033.pck") | File.Exists(foldername + "\\mov\\orig_00034.xml") | File.Exists(foldername + "\\mov\\orig_00034.pck") | File.Exists(foldername + "\\mov\\orig_00039.xml") | File.Exists( foldername + "\\mov\\orig_00039.pck") | File.Exists(foldername + "\\mov\\orig_00042.xml") | File.Exists(foldername + "\\mov\\orig_00042.pck") | File.Exists(foldername + "\\mov\\orig_00044.xml") | File.Exists(foldername + "\\mov\\orig_00044.pck") | File.Exists(foldername + "\\mov\\orig_00048.xml") | File.Exists(foldername + "\\mov\\orig_00048.pck") | File.Exists(foldername + "\\mov\\orig_00049.xml") | File.Exists(foldername + "\\mov\\orig_00049.pck"))
@@ -1108,8 +1089,7 @@ namespace t2Config
                 {
                     MessageBox.Show((string) butInstall.Tag);
                     MessageBox.Show("Mov file not found. Please install/re-install in a valid X3-TC installaton location");
-                    mvInstalled = false;
-                    return mvInstalled;
+                    return false;
                 }
             }
 
@@ -1150,8 +1130,7 @@ namespace t2Config
             {
                 //do nothing
             }
-            mvInstalled = true;
-            return mvInstalled;
+            return true;
         }
 
         private void movRecoverOrig2(string fname)
@@ -1276,8 +1255,7 @@ namespace t2Config
 
         private void butUseT2_Click(object sender, EventArgs e)
         {
-            bool chk1 = movRenameOrig1();
-            if (chk1 == true)
+            if (movRenameOrig1())
             {
                 butUseStd.BackColor = System.Drawing.SystemColors.Control;
                 butUseStd.UseVisualStyleBackColor = true;
@@ -1289,8 +1267,7 @@ namespace t2Config
 
         private void butUseStd_Click(object sender, EventArgs e)
         {
-            bool chk1 = movRecoverOrig1();
-            if (chk1 == true)
+            if (movRecoverOrig1())
             {
                 butUseStd.BackColor = System.Drawing.Color.Khaki;
                 butUseT2.BackColor = System.Drawing.SystemColors.Control;
@@ -1319,14 +1296,12 @@ namespace t2Config
 
         private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            FormAbout a1 = new FormAbout();
-            a1.ShowDialog();
+            new FormAbout().ShowDialog();
         }
 
         private void contentsToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            FormHelp a1 = new FormHelp();
-            a1.ShowDialog();
+            new FormHelp().ShowDialog();
         }
 
         private void butTest_Click(object sender, EventArgs e)
