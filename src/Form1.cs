@@ -90,10 +90,10 @@ namespace t2Config
             //determine active video files.
             try
             {
-                string[] file1 = Directory.GetFiles(foldername + "\\mov\\");
+                string[] files = Directory.GetFiles(foldername + "\\mov\\");
                 bool foundorig = false;
 
-                    foreach (var file in file1)
+                    foreach (var file in files)
                     {
                         if (file.IndexOf("orig_") > -1)
                         {
@@ -594,25 +594,25 @@ namespace t2Config
                     }
 
                     //compare file info
-                    string m1 = "";
-                    string m2 = "";
+                    string modMsg = "";
+                    string instMsg = "";
 
                     if (VerModDL == VerModWeb)
                     {
-                        m1 = "Your installed mod version " + VerModDL + " is current";
+                        modMsg = "Your installed mod version " + VerModDL + " is current";
                     }
                     else
                     {
-                        m1 = "There is a newer mod version available. Please Download";
+                        modMsg = "There is a newer mod version available. Please Download";
                     }
 
                     if (VerInst == VerInstWeb)
                     {
-                        m2 = "Your Installer program version " + VerInst + " is current";
+                        instMsg = "Your Installer program version " + VerInst + " is current";
                     }
                     else
                     {
-                        m2 = "There is a newer Installer program available from:";
+                        instMsg = "There is a newer Installer program available from:";
                         linklblInstaller.Visible = true;
 
                         Version system_ver = new Version(VerInst);
@@ -630,9 +630,9 @@ namespace t2Config
 
                     }
                     lblVerModChk.Visible = true;
-                    lblVerModChk.Text = m1;
+                    lblVerModChk.Text = modMsg;
                     lblVerInstChk.Visible = true;
-                    lblVerInstChk.Text = m2;
+                    lblVerInstChk.Text = instMsg;
                 }
             else
             {
@@ -649,7 +649,7 @@ namespace t2Config
         private void butInstall_Click(object sender, EventArgs e)
         {
             butInstall.Tag = "install";
-            UserStd();  //put back to original state first
+            UseStd();  //put back to original state first
             InstallT2();
         }
         private void InstallT2()
@@ -689,8 +689,8 @@ namespace t2Config
 
                 try
                 {
-                    string[] files1 = Directory.GetFiles(foldername + "\\loadscr\\");
-                    foreach (var file in files1)
+                    string[] files = Directory.GetFiles(foldername + "\\loadscr\\");
+                    foreach (var file in files)
                     {
                         if (file.IndexOf("t2_") == 0)
                         {
@@ -707,26 +707,26 @@ namespace t2Config
                     if (!File.Exists(foldername + "\\loadscr\\loadscr_old.zip"))
                     {
                         FastZip fz = new FastZip();
-                        string sourceDirectory = foldername + "\\loadscr\\loadscr_old.zip";
-                        string targetDirectory = foldername + "\\loadscr";
+                        string zipFileName = foldername + "\\loadscr\\loadscr_old.zip";
+                        string sourceDirectory = foldername + "\\loadscr";
                         string filterString = ".jpg";
                         try
                         {
-                            fz.CreateZip(sourceDirectory, targetDirectory, false, filterString);
+                            fz.CreateZip(zipFileName, sourceDirectory, false, filterString);
                         }
                         catch
                         {
                             //drop the unfinished backup; the .jpg's are kept below
-                            if (File.Exists(sourceDirectory))
+                            if (File.Exists(zipFileName))
                             {
-                                File.Delete(sourceDirectory);
+                                File.Delete(zipFileName);
                             }
                         }
                     }
                     try
                     {
-                        string[] files1 = Directory.GetFiles(foldername + "\\loadscr\\");
-                        foreach (var file in files1)
+                        string[] files = Directory.GetFiles(foldername + "\\loadscr\\");
+                        foreach (var file in files)
                         {
                             if ((file.IndexOf("loadscr_old") < 0) & File.Exists(foldername + "\\loadscr\\loadscr_old.zip"))
                             {
@@ -920,14 +920,14 @@ namespace t2Config
                 {
                     try
                     {
-                        string[] files1 = Directory.GetFiles(foldername + "\\mov");
+                        string[] files = Directory.GetFiles(foldername + "\\mov");
                         string destFileName = "";
-                        foreach (var file1 in files1)
+                        foreach (var file in files)
                         {
-                            if (file1.IndexOf("t2_") > -1)
+                            if (file.IndexOf("t2_") > -1)
                             {
-                                destFileName = file1.Replace("t2_", "");
-                                File.Copy(file1, destFileName, true);
+                                destFileName = file.Replace("t2_", "");
+                                File.Copy(file, destFileName, true);
                             }
                         }
                     }
@@ -1279,7 +1279,7 @@ namespace t2Config
                 //do nothing
             }
         }
-        private void UserStd()
+        private void UseStd()
         {
             movRecoverOrig1();
         }
